@@ -8,7 +8,6 @@ namespace BancniRacun
 
         private static decimal obresti = 3.2m;
 
-        // b)
         // Staticna spremenljivka za stevec vseh bancnih racunov
         private static int kolikoObjektov = 0; 
 
@@ -17,7 +16,7 @@ namespace BancniRacun
         {
             // Counted before Polog runs, so a constructor that throws on a negative amount still
             // raises the count.
-            kolikoObjektov++;   // b)
+            kolikoObjektov++;
             stanje=0;
             Polog(znesek);
         }
@@ -25,7 +24,7 @@ namespace BancniRacun
         /// <summary>
         /// Counts every construction since startup, including accounts made by the * operator.
         /// </summary>
-        public static int KolikoRacunov  // b)
+        public static int KolikoRacunov
         {
             get { return kolikoObjektov; }
         }
