@@ -71,7 +71,7 @@ namespace BancniRacun
         {
             // A negative factor makes a negative amount, so Polog throws; a factor of zero gives
             // an empty account. A null racun throws before any new account is counted.
-            return new BancniRacun_V3((decimal)koliko*racun.Stanje);
+            return new BancniRacun_V3(koliko*racun.Stanje);
         }
 
         public override string ToString()
