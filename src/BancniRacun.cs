@@ -59,27 +59,27 @@ namespace BancniRacun
         {
             Console.WriteLine(" ==== MOJA BANKA ====\n\n");
 
-            var bStanje = new BancniRacun(100m) ;
-            Console.WriteLine(bStanje) ;
+            var racun = new BancniRacun(100m) ;
+            Console.WriteLine(racun) ;
 
             // 120 exceeds the opening 100, so this takes the "not withdrawn" branch and the
             // balance stays 100.
-            if (bStanje.Dvig(120)) {
+            if (racun.Dvig(120)) {
                 Console.WriteLine("Denar dvignjen!") ;
-                Console.WriteLine(bStanje) ;
+                Console.WriteLine(racun) ;
             }
             else {
                 Console.WriteLine("Denar NI BIL dvignjen!") ;
-                Console.WriteLine(bStanje) ;
+                Console.WriteLine(racun) ;
             }
 
-            bStanje.Polog(20) ;
-            Console.WriteLine(bStanje) ;
+            racun.Polog(20) ;
+            Console.WriteLine(racun) ;
 
-            BancniRacun_V3 meso = new BancniRacun_V3(100m);
-            // Builds a separate account holding 2 * 100 = 200; meso keeps its own 100.
-            BancniRacun_V3 mesi = 2 * meso;
-            Console.WriteLine(mesi);
+            BancniRacun_V3 racunV3 = new BancniRacun_V3(100m);
+            // Builds a separate account holding 2 * 100 = 200; racunV3 keeps its own 100.
+            BancniRacun_V3 dvojni = 2 * racunV3;
+            Console.WriteLine(dvojni);
 
 
         } // Konec Main()
